@@ -1,0 +1,38 @@
+using CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer;
+using CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using WingSALD_II.Images.Properties;
+
+namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
+{
+    /// <summary>
+    /// ランチャーのデータ接続コントロールのレイヤ
+    /// </summary>
+    public class LauncherDataConnectionIconLayer : BtnIconImgLayer
+    {
+        #region 変数定義
+        private Bitmap[] _icons = new Bitmap[Enum.GetValues(typeof(ButtonState)).Length];
+        #endregion
+
+        #region メソッド定義
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public LauncherDataConnectionIconLayer()
+        {
+            this.AddSupporControlType("ShButton");
+
+            _icons[(int)ButtonState.Normal] = ImgResource.ico005n;
+            _icons[(int)ButtonState.Hover] = ImgResource.ico005d;
+            _icons[(int)ButtonState.Press] = ImgResource.ico005h;
+            _icons[(int)ButtonState.Disable] = ImgResource.ico005n;
+
+            this.SetBackImages(_icons);
+        }
+        #endregion
+    }
+
+    
+}

@@ -1,0 +1,36 @@
+using CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer;
+using CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using WingSALD_II.Images.Properties;
+
+namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
+{
+    /// <summary>
+    /// ランチャーのオプションコントロールのレイヤ
+    /// </summary>
+    public class LauncherOptionIconLayer : BtnIconImgLayer
+    {
+        #region 変数定義
+        private Bitmap[] _icons = new Bitmap[Enum.GetValues(typeof(ButtonState)).Length];
+        #endregion
+
+        #region メソッド定義
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public LauncherOptionIconLayer()
+        {
+            this.AddSupporControlType("ShButton");
+
+            _icons[(int)ButtonState.Normal] = ImgResource.ico007n;
+            _icons[(int)ButtonState.Hover] = ImgResource.ico007d;
+            _icons[(int)ButtonState.Press] = ImgResource.ico007h;
+            _icons[(int)ButtonState.Disable] = ImgResource.ico007n;
+
+            this.SetBackImages(_icons);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,35 @@
+using CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using WingSALD_II.Images.Properties;
+
+namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
+{
+    /// <summary>
+    /// 表示内容ラジオコンバインボタンの背景画像設定を行うクラス
+    /// </summary>
+    public class DisplayContentCombineLayer : RadioBackImgLayer
+    {
+        #region 変数定義
+        private Bitmap[] _backs = new Bitmap[Enum.GetValues(typeof(RadioState)).Length];
+        #endregion
+
+        #region メソッド定義
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public DisplayContentCombineLayer()
+        {
+            this.AddSupporControlType("ShRadioButtonFlat");
+
+            _backs[(int)RadioState.UnChecked] = ImgResource.btnc20427n;
+            _backs[(int)RadioState.Checked] = ImgResource.btnc20427d;
+            _backs[(int)RadioState.Hover] = ImgResource.btnc20427h;
+            _backs[(int)RadioState.Disabled] = ImgResource.btnc20427n;
+
+            this.SetBackImages(_backs);
+        }
+        #endregion
+    }
+}

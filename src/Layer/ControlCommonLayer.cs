@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface;
+
+namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
+{
+    /// <summary>
+    /// Draw gradient green and gray rectangle
+    /// </summary>
+    [Serializable]
+    public class ControlCommonLayer : BaseLayerImpl
+    {
+        public ControlCommonLayer() : base() {  }
+
+        protected override void InitUI(Control control) { }
+        protected override void PaintUI(Graphics graphics, Control control)
+        {
+            Int32 width;
+            Int32 height;
+            Rectangle rect;
+            LinearGradientBrush brush;
+
+            // Set location, width and height of the draws area.
+            width = (Int32)graphics.VisibleClipBounds.Width;
+            height = (Int32)(graphics.VisibleClipBounds.Height);
+
+            rect = new Rectangle(5, 5, width - 10, height - 10);
+            // Create brush.
+            brush = new LinearGradientBrush(rect,
+                  Color.Green, Color.Gray, LinearGradientMode.ForwardDiagonal);
+
+            graphics.FillRectangle(brush, rect);
+        }
+    }
+}
