@@ -1,6 +1,5 @@
 using System.Drawing;
 
-using CALVETIX.DALTEDOR.JalnoVio.Common.Model;
 using CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface;
 
 namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer

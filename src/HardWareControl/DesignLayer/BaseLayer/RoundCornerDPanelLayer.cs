@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 
-using CALVETIX.DALTEDOR.JalnoVio.Common.ImplementCommon;
-using CALVETIX.DALTEDOR.JalnoVio.Common.Model;
-using CALVETIX.DALTEDOR.JalnoVio.Common.Model.Pattern;
 
 
 

@@ -25,9 +25,9 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             AddSupporControlType("ShRadioButtonFlat");
 
             _backs[(int)RadioBackImgLayer.RadioState.UnChecked] = ImgResource.btn14027n;   // off
-            _backs[(int)RadioBackImgLayer.RadioState.ButtonCheckedUnFocus] = ImgResource.btn14027cd; // on
-            _backs[(int)RadioBackImgLayer.RadioState.ButtonFocus] = ImgResource.btn14027h;  // focus
-            _backs[(int)RadioBackImgLayer.RadioState.ButtonCheckedFocus] = ImgResource.btn14027da; // selectfocus
+            _backs[(int)RadioBackImgLayer.RadioState.Checked] = ImgResource.btn14027cd; // on
+            _backs[(int)RadioBackImgLayer.RadioState.Hover] = ImgResource.btn14027h;  // focus
+            _backs[(int)RadioBackImgLayer.RadioState.Disabled] = ImgResource.btn14027da; // selectfocus
             SetBackImages(_backs);
         }
         #endregion

@@ -27,9 +27,9 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
 
             // ボタンイメージを設定
             _backs[(int)RadioBackImgLayer.RadioState.UnChecked] = ImgResource.btn_time_nomal; // off
-            _backs[(int)RadioBackImgLayer.RadioState.ButtonCheckedUnFocus] = ImgResource.btn_time_press; // on
-            _backs[(int)RadioBackImgLayer.RadioState.ButtonFocus] = ImgResource.btn_time_over;  // focus
-            _backs[(int)RadioBackImgLayer.RadioState.ButtonCheckedFocus] = ImgResource.btn_time_disable; // select and focus
+            _backs[(int)RadioBackImgLayer.RadioState.Checked] = ImgResource.btn_time_press; // on
+            _backs[(int)RadioBackImgLayer.RadioState.Hover] = ImgResource.btn_time_over;  // focus
+            _backs[(int)RadioBackImgLayer.RadioState.Disabled] = ImgResource.btn_time_disable; // select and focus
             // イメージ名を登録
             SetBackImages(_backs);
         }

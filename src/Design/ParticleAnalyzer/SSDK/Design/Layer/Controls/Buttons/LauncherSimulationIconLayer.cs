@@ -24,9 +24,9 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         {
             this.AddSupporControlType("ShButton");
 
-            _icons[(int)ButtonState.Normal] = ImgResource.ico006n;
+            _icons[(int)ButtonState.Nomal] = ImgResource.ico006n;
             _icons[(int)ButtonState.Hover] = ImgResource.ico006d;
-            _icons[(int)ButtonState.Press] = ImgResource.ico006h;
+            _icons[(int)ButtonState.Down] = ImgResource.ico006h;
             _icons[(int)ButtonState.Disable] = ImgResource.ico006n;
 
             this.SetBackImages(_icons);

@@ -22,9 +22,9 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         {
             this.AddSupporControlType("ShButton");
 
-            _backs[(int)ButtonState.Normal] = null;
+            _backs[(int)ButtonState.Nomal] = null;
             _backs[(int)ButtonState.Hover] = ImgResource.btnt2618d;
-            _backs[(int)ButtonState.Press] = ImgResource.btnt2618h;
+            _backs[(int)ButtonState.Down] = ImgResource.btnt2618h;
             _backs[(int)ButtonState.Disable] = null;
 
             this.SetBackImages(_backs);
