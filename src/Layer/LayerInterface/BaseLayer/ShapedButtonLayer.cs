@@ -90,6 +90,16 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         ///     ボタンの内形の線を描画するペン
         /// </summary>
         private Pen _innerPen;
+
+        /// <summary>
+        ///     外形の線のペンが使うブラシ（ペンが使う間は破棄しない）
+        /// </summary>
+        private LinearGradientBrush _outerPenBrush;
+
+        /// <summary>
+        ///     内形の線のペンが使うブラシ（ペンが使う間は破棄しない）
+        /// </summary>
+        private LinearGradientBrush _innerPenBrush;
           
         /// <summary>
         ///     ボタンの内形の影を描画するブラシ
@@ -1682,29 +1692,35 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                 return;
             }
 
-            using (LinearGradientBrush outerBrush = new LinearGradientBrush(_ownerCtrl.ClientRectangle, _drawColors.OuterBorderTop, _drawColors.OuterBorderBottom, INNER_SURFACE_GRADATION_ANGLE))
+            LinearGradientBrush outerBrush = new LinearGradientBrush(_ownerCtrl.ClientRectangle, _drawColors.OuterBorderTop, _drawColors.OuterBorderBottom, INNER_SURFACE_GRADATION_ANGLE);
+            if (_outerPen != null)
             {
-                if (_outerPen != null)
-                {
-                    _outerPen.Brush = outerBrush;
-                }
-                else
-                {
-                    _outerPen = new Pen(outerBrush);
-                }
+                _outerPen.Brush = outerBrush;
             }
+            else
+            {
+                _outerPen = new Pen(outerBrush);
+            }
+            if (_outerPenBrush != null)
+            {
+                _outerPenBrush.Dispose();
+            }
+            _outerPenBrush = outerBrush;
             
-            using (LinearGradientBrush innerPenBrush = new LinearGradientBrush(_ownerCtrl.ClientRectangle, _drawColors.InnerBorderTop, _drawColors.InnerBorderBottom, INNER_SURFACE_GRADATION_ANGLE))
+            LinearGradientBrush innerPenBrush = new LinearGradientBrush(_ownerCtrl.ClientRectangle, _drawColors.InnerBorderTop, _drawColors.InnerBorderBottom, INNER_SURFACE_GRADATION_ANGLE);
+            if (_innerPen != null)
             {
-                if (_innerPen != null)
-                {
-                    _innerPen.Brush = innerPenBrush;
-                }
-                else
-                {
-                    _innerPen = new Pen(innerPenBrush);
-                }
+                _innerPen.Brush = innerPenBrush;
             }
+            else
+            {
+                _innerPen = new Pen(innerPenBrush);
+            }
+            if (_innerPenBrush != null)
+            {
+                _innerPenBrush.Dispose();
+            }
+            _innerPenBrush = innerPenBrush;
 
             if(_innerBrush != null)
             {
