@@ -46,6 +46,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             path.AddLine(scaleDown, height - radius - 1 - scaleDown, scaleDown, radius + scaleDown);
             path.AddArc(scaleDown, scaleDown, radius * 2, radius * 2, 180, 90);
 
+            path.CloseFigure();
             return path;
         }
 
@@ -67,6 +68,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             path.AddArc(scaleDown, scaleDown, subWidth, subHeight, 90, 90);
             path.AddArc(scaleDown, scaleDown, subWidth, subHeight, 180, 90);
 
+            path.CloseFigure();
             return path;
         }
 
@@ -87,6 +89,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             path.AddArc(scaleDown * 3 - width, scaleDown, subWidth, subHeight, 0, 90);
             path.AddLine(scaleDown, height - scaleDown, scaleDown, scaleDown);
 
+            path.CloseFigure();
             return path;
         }
 
@@ -107,6 +110,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             path.AddLine(width - scaleDown, scaleDown, width - scaleDown, height - scaleDown);
             path.AddArc(scaleDown, scaleDown, subWidth, subHeight, 90, 90);
 
+            path.CloseFigure();
             return path;
         }
         #endregion
@@ -154,6 +158,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             path.AddLine(scaleDown, height - radius - 1 - scaleDown, scaleDown, radius + scaleDown);
             path.AddArc(scaleDown, scaleDown, radius * 2, radius * 2, 180, 90);
 
+            path.CloseFigure();
             return path;
         }
 
@@ -182,6 +187,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             path.AddLine(scaleDown, height - radiusY - 1 - scaleDown, scaleDown, radiusY + scaleDown);
             path.AddArc(scaleDown, scaleDown, radiusX * 2, radiusY * 2, 180, 90);
 
+            path.CloseFigure();
             return path;
         }
 
@@ -223,6 +229,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             {
                 path.AddArc(scaleDown, scaleDown, radiusX * 2, radiusY * 2, 180, 90);
             }
+            path.CloseFigure();
             return path;
         }
 
