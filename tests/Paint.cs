@@ -22,5 +22,18 @@ namespace DesignLayer.Tests
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
                 .Invoke(control, new object[] { e });
         }
+
+        /// <summary>A left button mouse event at a point.</summary>
+        public static MouseEventArgs Left(int x, int y)
+        {
+            return new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+        }
+
+        /// <summary>Whether two colours differ by at most the tolerance in each channel.</summary>
+        public static bool Near(Color expected, Color actual, int tolerance = 12)
+        {
+            return Math.Abs(expected.R - actual.R) <= tolerance && Math.Abs(expected.G - actual.G) <= tolerance
+                && Math.Abs(expected.B - actual.B) <= tolerance;
+        }
     }
 }
