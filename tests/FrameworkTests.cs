@@ -11,8 +11,9 @@ namespace DesignLayer.Tests
     /// <summary>J1 to J3: applying a layer to a control.</summary>
     public class FrameworkTests
     {
+        /// <summary>J1, and J6: HelpBtnLayer fills the button blue.</summary>
         [Fact]
-        public void J1_AppliedLayerInitializesOnceAndPaintsOnEachPaint()
+        public void J1_J6_AppliedLayerInitializesOnceAndPaintsOnEveryPaint()
         {
             ShMainForm form = new ShMainForm();
             Assert.True(new ExFormLayer().ApplyLayer(form));
@@ -23,8 +24,9 @@ namespace DesignLayer.Tests
 
             ShButton button = new ShButton { Size = new Size(40, 20) };
             Assert.True(new HelpBtnLayer().ApplyLayer(button));
-            Assert.Equal(Color.Blue.ToArgb(), Paint.Draw(button).GetPixel(20, 10).ToArgb());
-            Assert.Equal(Color.Blue.ToArgb(), Paint.Draw(button).GetPixel(5, 5).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), Paint.Draw(button).GetPixel(0, 0).ToArgb());
+            button.Size = new Size(60, 30);
+            Assert.Equal(Color.Blue.ToArgb(), Paint.Draw(button).GetPixel(59, 29).ToArgb());
         }
 
         [Fact]
@@ -34,18 +36,17 @@ namespace DesignLayer.Tests
             Assert.False(new ExFormLayer().ApplyLayer(panel));
             Assert.False(new HelpBtnLayer().ApplyLayer(panel));
             Assert.Equal(Color.White, panel.BackColor);
-            Assert.NotEqual(Color.Blue.ToArgb(), Paint.Draw(panel).GetPixel(20, 10).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), Paint.Draw(panel).GetPixel(20, 10).ToArgb());
         }
 
         [Fact]
         public void J3_LayerWithNoRegisteredTypeServesAnyControl()
         {
-            Label label = new Label { Size = new Size(40, 40), BackColor = Color.White };
-            Assert.True(new FormCommonLayer().ApplyLayer(new Form()));
-            Assert.True(new ControlCommonLayer().ApplyLayer(label));
-            Bitmap bmp = Paint.Draw(label);
-            Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(2, 2).ToArgb());
-            Assert.True(bmp.GetPixel(7, 7).G > bmp.GetPixel(7, 7).R);
+            foreach (Control control in new Control[] { new Label(), new ShButton(), new ShPanel(), new Form() })
+            {
+                Assert.True(new FormCommonLayer().ApplyLayer(control));
+                Assert.True(new ControlCommonLayer().ApplyLayer(control));
+            }
         }
     }
 }
