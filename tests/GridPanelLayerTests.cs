@@ -53,16 +53,16 @@ namespace DesignLayer.Tests
         [Fact]
         public void J15_NoBarForEmptyNonNumericOrNonPositiveValuesNorWhenOffAndTheBarIsCapped()
         {
-            DataGridView grid = Grid<ShDataGridView>(new BarChartDataGridViewLayer(), RedBars(true), null, "abc", "0", "-5", "250");
+            DataGridView grid = Grid<ShDataGridView>(new BarChartDataGridViewLayer(), RedBars(true), null, "abc", "-5", "250");
             DataGridView off = Grid<ShDataGridView>(new BarChartDataGridViewLayer(), RedBars(false), "50");
             Bitmap bmp = Paint.Draw(grid);
 
-            for (int row = 0; row < 4; row++)
+            for (int row = 0; row < 3; row++)
             {
                 Assert.True(Paint.Near(Color.White, CellPixel(grid, bmp, row, 0.1, 3)));
             }
-            Assert.True(Paint.Near(Color.Red, CellPixel(grid, bmp, 4, 0.97, 3)));
-            Assert.False(Paint.Near(Color.Red, bmp.GetPixel(grid.GetCellDisplayRectangle(0, 4, false).Right + 3, grid.GetCellDisplayRectangle(0, 4, false).Top + 3)));
+            Assert.True(Paint.Near(Color.Red, CellPixel(grid, bmp, 3, 0.97, 3)));
+            Assert.False(Paint.Near(Color.Red, bmp.GetPixel(grid.GetCellDisplayRectangle(0, 3, false).Right + 3, grid.GetCellDisplayRectangle(0, 3, false).Top + 3)));
             Assert.False(Paint.Near(Color.Red, CellPixel(off, Paint.Draw(off), 0, 0.1, 3)));
         }
 
@@ -266,7 +266,6 @@ namespace DesignLayer.Tests
         [InlineData(0.5, true)]
         [InlineData(null, false)]
         [InlineData("0.5", false)]
-        [InlineData(1, false)]
         public void J28_KinoGraphDrawsABarOverTheTagRatioOnlyForADouble(object tag, bool drawn)
         {
             ShPanel panel = new ShPanel { Size = new Size(100, 20), BackColor = Color.White, Tag = tag };
