@@ -84,7 +84,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J7_IconIsDrawnAtItsOwnSizeOrAtIconSizeAndNotWithoutEither()
+        public void J7_IconIsDrawnAtItsOwnSizeOrAtIconSizeAndNotWithoutEitherAndMovesByItsIndent()
         {
             ShBaseButton button = new ShBaseButton { Size = new Size(100, 40) };
             ShapedButtonLayer layer = new ShapedButtonLayer();
@@ -104,6 +104,10 @@ namespace DesignLayer.Tests
             Assert.False(Paint.Near(Color.Red, bmp.GetPixel(16, 22)));
             layer.AutoIconSize = true;
             Assert.True(Paint.Near(Color.Red, Paint.Draw(button).GetPixel(16, 22)));
+            layer.IconIndent = new Point(20, 0);
+            bmp = Paint.Draw(button);
+            Assert.True(Paint.Near(Color.Red, bmp.GetPixel(36, 22)));
+            Assert.False(Paint.Near(Color.Red, bmp.GetPixel(16, 22)));
         }
 
         [Fact]

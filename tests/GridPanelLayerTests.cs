@@ -390,6 +390,20 @@ namespace DesignLayer.Tests
             }
             Assert.True(new Region(ShMakeGraphicsPath.GetRoundOffEachCornersXY(100, 60, 10, 10, 0, false, true, false, false)).IsVisible(1, 1));
             Assert.False(new Region(ShMakeGraphicsPath.GetRoundOffCorners(100, 60, 10, 5)).IsVisible(3, 30));
+
+            Bitmap outline = new Bitmap(100, 60);
+            using (Graphics g = Graphics.FromImage(outline))
+            {
+                g.Clear(Color.White);
+                g.DrawPath(Pens.Black, ShMakeGraphicsPath.GetRoundOffCorners(100, 60, 10, 10));
+            }
+            for (int x = 0; x < 3; x++)
+            {
+                for (int y = 10; y < 13; y++)
+                {
+                    Assert.True(Paint.Near(Color.White, outline.GetPixel(10 + x, y)) && Paint.Near(Color.White, outline.GetPixel(89 - x, y)));
+                }
+            }
         }
 
         [Fact]
@@ -400,6 +414,8 @@ namespace DesignLayer.Tests
             Region region = new Region(pentagon);
             Assert.True(region.IsVisible(50, 55) && region.IsVisible(2, 2));
             Assert.False(region.IsVisible(3, 57));
+            Assert.True(MakePentagonPath.GetPentagonPath(out pentagon, new Rectangle(200, 10, 100, 60), 15));
+            Assert.Contains(new PointF(250, 70), pentagon.PathPoints);
 
             Assert.False(MakePentagonPath.GetPentagonPath(out pentagon, new Rectangle(0, 0, 100, 10), 15));
             Assert.Equal(0, pentagon.PointCount);

@@ -1249,6 +1249,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
 
                 _iconIndent = value;
 
+                UpdateIconLocation();
                 _ownerCtrl.Invalidate();
             }
         }

@@ -31,7 +31,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             Point leftUpperPoint = new Point(rect.Left, rect.Top);
             Point rightUpperPoint = new Point(rect.Right, rect.Top);
             Point rightLowerPoint = new Point(rect.Right, rect.Bottom - vertexHeight);
-            Point bottomPoint = new Point(rect.Width / 2, rect.Bottom);
+            Point bottomPoint = new Point(rect.Left + rect.Width / 2, rect.Bottom);
             Point leftLowerPoint = new Point(rect.Left, rect.Bottom - vertexHeight);
 
             // パスを順番につなげる

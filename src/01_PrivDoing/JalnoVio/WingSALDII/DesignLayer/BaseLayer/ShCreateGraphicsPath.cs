@@ -146,7 +146,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         {
             GraphicsPath path = new GraphicsPath();
 
-            path.AddLine(radius, scaleDown, width - radius - 1, scaleDown);
+            path.AddLine(radius + scaleDown, scaleDown, width - radius - 1 - scaleDown, scaleDown);
             path.AddArc(width - radius * 2 - 1 - scaleDown, scaleDown, radius * 2, radius * 2, 270, 90);
 
             path.AddLine(width - 1 - scaleDown, radius + scaleDown, width - 1 - scaleDown, height - radius - 1 - scaleDown);
