@@ -63,7 +63,8 @@ namespace DesignLayer.Tests
             }
             Assert.True(Paint.Near(Color.Red, CellPixel(grid, bmp, 3, 0.97, 3)));
             Assert.False(Paint.Near(Color.Red, bmp.GetPixel(grid.GetCellDisplayRectangle(0, 3, false).Right + 3, grid.GetCellDisplayRectangle(0, 3, false).Top + 3)));
-            Assert.False(Paint.Near(Color.Red, CellPixel(off, Paint.Draw(off), 0, 0.1, 3)));
+            off.DefaultCellStyle.BackColor = Color.LightGreen;
+            Assert.True(Paint.Near(Color.LightGreen, CellPixel(off, Paint.Draw(off), 0, 0.1, 3)));
         }
 
         [Fact]
@@ -277,24 +278,49 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J29_GroupBoxDrawsItsFrameAndAToggleClickSetsTheHeightAsItsStateSays()
+        public void J29_GroupBoxDrawsItsFrameForItsStateAndAToggleClickCollapsesAndExpandsItWhenCollapsible()
         {
             ShGroupBox box = new ShGroupBox { Size = new Size(100, 100), BackColor = Color.White };
-            new GroupBoxLayer().ApplyLayer(box);
+            new Panel { BackColor = Color.White }.Controls.Add(box);
+            GroupBoxLayer layer = new GroupBoxLayer();
+            layer.ApplyLayer(box);
 
-            Bitmap bmp = Paint.Draw(box);
-            Assert.Contains(Enumerable.Range(15, 10), y => !Paint.Near(Color.White, bmp.GetPixel(50, y)));
-            Paint.Draw(box);
+            for (int paint = 0; paint < 2; paint++)
+            {
+                Bitmap bmp = Paint.Draw(box);
+                Assert.DoesNotContain(Enumerable.Range(15, 8), y => !Paint.Near(Color.White, bmp.GetPixel(50, y)));
+            }
+            Paint.Raise(box, "OnMouseDown", Paint.Left(5, 5));
+            Assert.Equal(100, box.Height);
+
+            layer.IsCollapsible = true;
+            PaintPart(box, new Rectangle(0, 0, 50, 10));
             Paint.Raise(box, "OnMouseDown", Paint.Left(50, 50));
             Assert.Equal(100, box.Height);
             Paint.Raise(box, "OnMouseDown", Paint.Left(5, 5));
             Assert.Equal(25, box.Height);
 
-            box.Height = 100;
-            Paint.Draw(box);
-            box.Height = 40;
+            for (int paint = 0; paint < 2; paint++)
+            {
+                Bitmap bmp = Paint.Draw(box);
+                Assert.Contains(Enumerable.Range(15, 8), y => !Paint.Near(Color.White, bmp.GetPixel(50, y)));
+            }
+            Assert.True(Paint.Near(Color.White, PaintPart(box, new Rectangle(30, 0, 20, 25)).GetPixel(30, 15)));
             Paint.Raise(box, "OnMouseDown", Paint.Left(5, 5));
             Assert.Equal(100, box.Height);
+        }
+
+        /// <summary>Paints only the clip rectangle of the control, as a partial repaint does, over a white bitmap.</summary>
+        private static Bitmap PaintPart(Control control, Rectangle clip)
+        {
+            Bitmap bmp = new Bitmap(control.Width, control.Height);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                g.SetClip(clip);
+                Paint.Raise(control, "OnPaint", new PaintEventArgs(g, clip));
+            }
+            return bmp;
         }
 
         [Fact]

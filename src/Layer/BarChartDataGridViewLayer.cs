@@ -57,6 +57,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                         // Draw BarChart
                         if (col.DrawBarChart)
                             DrawBarChart(sender, e);
+                        else
+                            e.PaintBackground(e.ClipBounds, true);
 
                         // Draw Text and CellBounds
                         DrawTextAndCellBounds(e);
@@ -72,7 +74,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             ShBarDataGridViewColumn col = dgv.Columns[e.ColumnIndex] as ShBarDataGridViewColumn;
             Color outsideBarColor = col.OutsideBarColor;
 
-            e.Graphics.FillRectangle(new SolidBrush(col.OutsideBarColor), e.CellBounds);
+            using (SolidBrush outsideBarBrush = new SolidBrush(outsideBarColor))
+            {
+                e.Graphics.FillRectangle(outsideBarBrush, e.CellBounds);
+            }
             // Delete when not set data
             if (e.Value == null)
                 return;

@@ -214,18 +214,20 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         /// <param name="control">コントロール</param>
         protected override void PaintUI(System.Drawing.Graphics graphics, System.Windows.Forms.Control control)
         {
-            extendedHeight = (int)(graphics.VisibleClipBounds.Height);
+            if (DisplayState == CollapsibleGroupBoxState.Extended)
+            {
+                extendedHeight = parentGroupBox.Height;
+            }
 
             switch (DisplayState)
             {
                 case CollapsibleGroupBoxState.Extended:
                     //展開表示バージョン
-                    DrawCollapsedBox(parentGroupBox, graphics);
-                    DisplayState = CollapsibleGroupBoxState.Collapsed;
+                    DrawExtendedBox(parentGroupBox, graphics);
                     break;
                 case CollapsibleGroupBoxState.Collapsed:
                     //縮小表示バージョン
-                    DisplayState = CollapsibleGroupBoxState.Extended;
+                    DrawCollapsedBox(parentGroupBox, graphics);
                     break;
             }
         }
@@ -239,15 +241,17 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         /// <param name="e"></param>
         private void CollapsingOrExpanding(object sender, MouseEventArgs e)
         {
-            if (toggleRect.Contains(e.Location))
+            if (_isCollapsible && toggleRect.Contains(e.Location))
             {
                 switch (DisplayState)
                 {
                     case CollapsibleGroupBoxState.Extended:
                         parentGroupBox.Height = _collapsedHeight+10;
+                        DisplayState = CollapsibleGroupBoxState.Collapsed;
                         break;
                     case CollapsibleGroupBoxState.Collapsed:
                         parentGroupBox.Height = this.extendedHeight;
+                        DisplayState = CollapsibleGroupBoxState.Extended;
                         break;
                 }
             }
@@ -262,11 +266,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         {
             Rectangle clientRect;
 
-            RectangleF visibleClipBounds = g.VisibleClipBounds;
+            Rectangle parentClientRectangle = parentGroupBox.ClientRectangle;
 
-            clientRect = new Rectangle((int)(visibleClipBounds.X),
-                    (int)(g.VisibleClipBounds.Y) + _textHorizontalPosition,
-                    (int)(g.VisibleClipBounds.Width),
+            clientRect = new Rectangle(parentClientRectangle.X,
+                    parentClientRectangle.Y + _textHorizontalPosition,
+                    parentClientRectangle.Width,
                     this.CollapsedHeight);
 
             DrawBoxLine(g, clientRect);
@@ -327,11 +331,16 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             int ax_MaxX = ax_X + ax_TextWidth + 1;
 
             // テキストの背景を描画
-            Pen ax_Pen = new Pen(parentGroupBox.Parent.BackColor);
-            g.DrawLine(ax_Pen, _titleIndend, rect.Y, ax_MaxX, rect.Y);
+            using (Pen ax_Pen = new Pen(parentGroupBox.Parent.BackColor))
+            {
+                g.DrawLine(ax_Pen, _titleIndend, rect.Y, ax_MaxX, rect.Y);
+            }
 
             // テキストを描画
-            g.DrawString(parentGroupBox.Text, parentGroupBox.Font, new SolidBrush(parentGroupBox.ForeColor), ax_X, 0);
+            using (SolidBrush ax_Brush = new SolidBrush(parentGroupBox.ForeColor))
+            {
+                g.DrawString(parentGroupBox.Text, parentGroupBox.Font, ax_Brush, ax_X, 0);
+            }
         }
 
         /// <summary>

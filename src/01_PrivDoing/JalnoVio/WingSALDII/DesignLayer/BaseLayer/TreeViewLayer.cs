@@ -166,18 +166,27 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                     else
                     {
                         // 前回強調表示したノード分の文字色, 背景色をクリアする
-                        graphicsView.FillRectangle(new SolidBrush(treeView.BackColor), preTargetNode.Bounds);
-                        graphicsView.DrawString(preTargetNode.Text, treeView.Font,
-                            new SolidBrush(treeView.ForeColor), (RectangleF)preTargetNode.Bounds);
+                        using (SolidBrush backBrush = new SolidBrush(treeView.BackColor), foreBrush = new SolidBrush(treeView.ForeColor))
+                        {
+                            graphicsView.FillRectangle(backBrush, preTargetNode.Bounds);
+                            graphicsView.DrawString(preTargetNode.Text, treeView.Font,
+                                foreBrush, (RectangleF)preTargetNode.Bounds);
+                        }
                     }
                     // ノード強調表示処理
-                    graphicsView.FillRectangle(new SolidBrush(_highlightBackColor), targetNode.Bounds);
-                    graphicsView.DrawString(targetNode.Text, treeView.Font,
-                        new SolidBrush(_highlightForeColor), (RectangleF)targetNode.Bounds);
+                    using (SolidBrush backBrush = new SolidBrush(_highlightBackColor), foreBrush = new SolidBrush(_highlightForeColor))
+                    {
+                        graphicsView.FillRectangle(backBrush, targetNode.Bounds);
+                        graphicsView.DrawString(targetNode.Text, treeView.Font,
+                            foreBrush, (RectangleF)targetNode.Bounds);
+                    }
                 }
 
                 preTargetNode = targetNode;
             }
+
+            // グラフィックオブジェクト破棄
+            graphicsView.Dispose();
         }
         #endregion
 
