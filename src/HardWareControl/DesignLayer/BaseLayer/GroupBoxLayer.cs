@@ -214,15 +214,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         /// <param name="control">コントロール</param>
         protected override void PaintUI(System.Drawing.Graphics graphics, System.Windows.Forms.Control control)
         {
-            if (DisplayState == CollapsibleGroupBoxState.Extended)
-            {
-                extendedHeight = parentGroupBox.Height;
-            }
-
             switch (DisplayState)
             {
                 case CollapsibleGroupBoxState.Extended:
                     //展開表示バージョン
+                    extendedHeight = parentGroupBox.Height;
                     DrawExtendedBox(parentGroupBox, graphics);
                     break;
                 case CollapsibleGroupBoxState.Collapsed:
