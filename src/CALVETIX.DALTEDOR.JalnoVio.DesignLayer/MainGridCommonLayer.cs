@@ -26,27 +26,27 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         /// <param name="control">컨트롤.</param>
         protected override void InitUI(Control control)
         {
-            DataGridView MainSingleParticleGrd = control as DataGridView;
-            if(MainSingleParticleGrd == null) {
+            DataGridView dgv = control as DataGridView;
+            if(dgv == null) {
                 return;
             }
 
-            MainSingleParticleGrd.RowHeadersVisible = false;
-            MainSingleParticleGrd.AllowUserToAddRows = false;
-            MainSingleParticleGrd.AllowUserToDeleteRows = false;
-            MainSingleParticleGrd.AllowUserToResizeRows = false;
-            MainSingleParticleGrd.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            MainSingleParticleGrd.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            MainSingleParticleGrd.AllowUserToOrderColumns = false;
-            MainSingleParticleGrd.AllowUserToResizeColumns = false;
-            MainSingleParticleGrd.ColumnHeadersDefaultCellStyle.BackColor = COL_HEADER_BACKCOLOR;
-            MainSingleParticleGrd.BackgroundColor = Color.White;
-            MainSingleParticleGrd.ReadOnly = true;
-            MainSingleParticleGrd.DefaultCellStyle.SelectionBackColor = Color.Transparent;
+            dgv.RowHeadersVisible = false;
+            dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = false;
+            dgv.AllowUserToResizeRows = false;
+            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            dgv.AllowUserToOrderColumns = false;
+            dgv.AllowUserToResizeColumns = false;
+            dgv.ColumnHeadersDefaultCellStyle.BackColor = COL_HEADER_BACKCOLOR;
+            dgv.BackgroundColor = Color.White;
+            dgv.ReadOnly = true;
+            dgv.DefaultCellStyle.SelectionBackColor = Color.Transparent;
 
-            MainSingleParticleGrd.CellPainting += new DataGridViewCellPaintingEventHandler(MainSingleParticleGrd_CellPainting);
+            dgv.CellPainting += new DataGridViewCellPaintingEventHandler(dgv_CellPainting);
 
-            MainSingleParticleGrd.BorderStyle = BorderStyle.None;
+            dgv.BorderStyle = BorderStyle.None;
         }
 
         /// <summary>컨트롤 UI CoustomPaint.</summary>
@@ -59,7 +59,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
 
         #region 이벤트.
 
-        private void MainSingleParticleGrd_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        private void dgv_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
             if(dgv == null) {

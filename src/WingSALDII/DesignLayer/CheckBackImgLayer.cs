@@ -82,7 +82,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             chk.BackgroundImage = _backs[(int)CheckState.UnChecked];
 
             //CheckChangedのイベントハンドラを追加
-            chk.CheckedChanged += new EventHandler(rdo_CheckedChanged);
+            chk.CheckedChanged += new EventHandler(chk_CheckedChanged);
 
             // 初期状態で_backsの初期値のcheckイメージのインデックスが異なるときの対応
             chk.BackgroundImage = chk.Checked ? _backs[(int)CheckState.Checked] : _backs[(int)CheckState.UnChecked];
@@ -121,19 +121,19 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         #region イベント ハンドラ
 
         /// <summary>
-        /// rdoのStatusが変更されたときに呼ばれるイベントハンドラ
+        /// chkのStatusが変更されたときに呼ばれるイベントハンドラ
         /// </summary>
         /// <param name="sender">CheckBoxコントロールのインスタンス</param>
         /// <param name="e">CheckBoxイベントオブジェクト</param>
-        private void rdo_CheckedChanged(object sender, EventArgs e)
+        private void chk_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox rdo = sender as CheckBox;
-            if (rdo == null)
+            CheckBox chk = sender as CheckBox;
+            if (chk == null)
             {
                 return;
             }
             // checkのStatusでbackimageを変更する
-            rdo.BackgroundImage = rdo.Checked ? _backs[(int)CheckState.Checked] : _backs[(int)CheckState.UnChecked];
+            chk.BackgroundImage = chk.Checked ? _backs[(int)CheckState.Checked] : _backs[(int)CheckState.UnChecked];
         }
         #endregion
     }

@@ -36,8 +36,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         [System.ComponentModel.Description("アイコンのインデント幅をピクセル単位で取得または設定します。")]
         public int TitleIndent
         {
-            get { return _titleIndend; }
-            set { _titleIndend = value; }
+            get { return _titleIndent; }
+            set { _titleIndent = value; }
         }
 
         /// <summary>
@@ -136,9 +136,9 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         private int _textHorizontalPosition = 6;
 
         /// <summary>
-        /// TitleIndend
+        /// TitleIndent
         /// </summary>
-        private int _titleIndend = 10;
+        private int _titleIndent = 10;
 
         /// <summary>
         /// TitleSpace
@@ -313,29 +313,29 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         private void DrawText(Graphics g, Rectangle rect, Bitmap iconBmp)
         {
             // 描画座標の取得
-            int ax_X = rect.X + _titleIndend + (iconBmp == null ? 0 : iconBmp.Width) + _titleSpace;
+            int x = rect.X + _titleIndent + (iconBmp == null ? 0 : iconBmp.Width) + _titleSpace;
             // テキストサイズの取得
-            System.Drawing.SizeF ax_TextSize = g.MeasureString(parentGroupBox.Text, parentGroupBox.Font);
+            System.Drawing.SizeF textSize = g.MeasureString(parentGroupBox.Text, parentGroupBox.Font);
             // テキストの横幅
-            int ax_TextWidth = (int)ax_TextSize.Width;
+            int textWidth = (int)textSize.Width;
             // エラーチェック（横幅が0以下の場合）
-            if (ax_TextWidth < 1)
+            if (textWidth < 1)
             {
-                ax_TextWidth = 1;
+                textWidth = 1;
             }
             // 設定位置の最大値
-            int ax_MaxX = ax_X + ax_TextWidth + 1;
+            int maxX = x + textWidth + 1;
 
             // テキストの背景を描画
-            using (Pen ax_Pen = new Pen(parentGroupBox.Parent.BackColor))
+            using (Pen pen = new Pen(parentGroupBox.Parent.BackColor))
             {
-                g.DrawLine(ax_Pen, _titleIndend, rect.Y, ax_MaxX, rect.Y);
+                g.DrawLine(pen, _titleIndent, rect.Y, maxX, rect.Y);
             }
 
             // テキストを描画
-            using (SolidBrush ax_Brush = new SolidBrush(parentGroupBox.ForeColor))
+            using (SolidBrush brush = new SolidBrush(parentGroupBox.ForeColor))
             {
-                g.DrawString(parentGroupBox.Text, parentGroupBox.Font, ax_Brush, ax_X, 0);
+                g.DrawString(parentGroupBox.Text, parentGroupBox.Font, brush, x, 0);
             }
         }
 
@@ -349,7 +349,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         {
             if (iconBmp != null)
             {
-                g.DrawImage(iconBmp, new Point(_titleIndend, 0));
+                g.DrawImage(iconBmp, new Point(_titleIndent, 0));
             }
         }
 

@@ -80,14 +80,14 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             //以下のイベントで背景画像切換
             chk.EnabledChanged += new EventHandler(chk_EnabledChanged);
             chk.BackgroundImage = _backs[(int)ToggleState.Off];
-            chk.CheckedChanged += new EventHandler(rdo_CheckedChanged);
-            chk.MouseEnter += new EventHandler(rdo_MouseEnter);
-            chk.MouseLeave += new EventHandler(rdo_MouseLeave);
+            chk.CheckedChanged += new EventHandler(chk_CheckedChanged);
+            chk.MouseEnter += new EventHandler(chk_MouseEnter);
+            chk.MouseLeave += new EventHandler(chk_MouseLeave);
             chk.GotFocus += new EventHandler(chk_GotFocus);
             chk.LostFocus += new EventHandler(chk_LostFocus);
 
             // チェック状態により画像を表示
-            this.rdo_CheckedChanged(control, null);
+            this.chk_CheckedChanged(control, null);
 
         }
 
@@ -130,7 +130,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         /// <remarks>Checked状態をDesignerから変更する手段がないため</remarks>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rdo_CheckedChanged(object sender, EventArgs e)
+        private void chk_CheckedChanged(object sender, EventArgs e)
         {
             CheckBox chk = sender as CheckBox;
             if (chk == null)
@@ -154,7 +154,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rdo_MouseEnter(object sender, EventArgs e)
+        private void chk_MouseEnter(object sender, EventArgs e)
         {
             CheckBox chk = sender as CheckBox;
             if (chk == null)
@@ -172,7 +172,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rdo_MouseLeave(object sender, EventArgs e)
+        private void chk_MouseLeave(object sender, EventArgs e)
         {
             CheckBox chk = sender as CheckBox;
             if (chk == null)
