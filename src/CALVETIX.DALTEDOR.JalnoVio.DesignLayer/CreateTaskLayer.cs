@@ -77,8 +77,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
                 _fillPath.Dispose();
             }
 
-            bool ret = MakePentagonPath.GetPentagonPath(out _fillPath, ctrl.ClientRectangle, 15);
-            if (!ret)
+            if (!MakePentagonPath.GetPentagonPath(out _fillPath, ctrl.ClientRectangle, 15))
             {
                 return;
             }

@@ -170,7 +170,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                         {
                             graphicsView.FillRectangle(backBrush, preTargetNode.Bounds);
                             graphicsView.DrawString(preTargetNode.Text, treeView.Font,
-                                foreBrush, (RectangleF)preTargetNode.Bounds);
+                                foreBrush, preTargetNode.Bounds);
                         }
                     }
                     // ノード強調表示処理
@@ -178,7 +178,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                     {
                         graphicsView.FillRectangle(backBrush, targetNode.Bounds);
                         graphicsView.DrawString(targetNode.Text, treeView.Font,
-                            foreBrush, (RectangleF)targetNode.Bounds);
+                            foreBrush, targetNode.Bounds);
                     }
                 }
 

@@ -95,7 +95,6 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         /// <param name="control">制御対象のコントロール。</param>
         protected override void PaintUI(Graphics graphics, Control control)
         {
-            CheckBox chk = control as CheckBox;
         }
 
         /// <summary>
