@@ -10,11 +10,11 @@ using Xunit;
 
 namespace DesignLayer.Tests
 {
-    /// <summary>J4 to J14: the button, check box and radio button layers.</summary>
+    /// <summary>The button, check box and radio button layers.</summary>
     public class ButtonLayerTests
     {
         [Fact]
-        public void J4_ButtonLayerCutsAnEllipseWithAGradedBorderAndALightInside()
+        public void ButtonLayerCutsAnEllipseWithAGradedBorderAndALightInside()
         {
             ShButton button = new ShButton { Size = new Size(100, 40) };
             new ButtonLayer().ApplyLayer(button);
@@ -28,7 +28,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J5_GradientButtonLayerRoundsTheCornersAndGradesDownwards()
+        public void GradientButtonLayerRoundsTheCornersAndGradesDownwards()
         {
             ShButton button = new ShButton { Size = new Size(100, 40) };
             new GradientButtonLayer().ApplyLayer(button);
@@ -41,7 +41,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J7_ShapedButtonLayerSetsTheRegionAndDrawsTheColoursOfEachMouseState()
+        public void ShapedButtonLayerSetsTheRegionAndDrawsTheColoursOfEachMouseState()
         {
             ShBaseButton button = new ShBaseButton { Size = new Size(100, 40) };
             ShapedButtonLayer layer = new ShapedButtonLayer();
@@ -70,7 +70,7 @@ namespace DesignLayer.Tests
         [InlineData(ShapedButtonLayer.ShapeStyle.SharpEllipse, false, false)]
         [InlineData(ShapedButtonLayer.ShapeStyle.LeftHalfSharpEllipse, false, true)]
         [InlineData(ShapedButtonLayer.ShapeStyle.RightHalfSharpEllipse, true, false)]
-        public void J7_EachShapeCutsItsCornersAndOnlyShapesDraw(ShapedButtonLayer.ShapeStyle shape, bool leftCorner, bool rightCorner)
+        public void EachShapeCutsItsCornersAndOnlyShapesDraw(ShapedButtonLayer.ShapeStyle shape, bool leftCorner, bool rightCorner)
         {
             ShBaseButton button = new ShBaseButton { Size = new Size(100, 40) };
             ShapedButtonLayer layer = new ShapedButtonLayer();
@@ -84,7 +84,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J7_IconIsDrawnAtItsOwnSizeOrAtIconSizeAndNotWithoutEitherAndMovesByItsIndent()
+        public void IconIsDrawnAtItsOwnSizeOrAtIconSizeAndNotWithoutEitherAndMovesByItsIndent()
         {
             ShBaseButton button = new ShBaseButton { Size = new Size(100, 40) };
             ShapedButtonLayer layer = new ShapedButtonLayer();
@@ -111,7 +111,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J8_BackImageButtonFollowsNormalHoverDownDisabledAndFocus()
+        public void BackImageButtonFollowsNormalHoverDownDisabledAndFocus()
         {
             ShButton button = new ShButton { Size = new Size(140, 21) };
             new LightBlueW140H21BtnLayer().ApplyLayer(button);
@@ -138,7 +138,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J8_MouseMoveShowsDownOrHoverInsideAndNormalOutside()
+        public void MouseMoveShowsDownOrHoverInsideAndNormalOutside()
         {
             ShButton button = new ShButton { Size = new Size(140, 21) };
             new LightBlueW140H21BtnLayer().ApplyLayer(button);
@@ -159,7 +159,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J8_NoDisabledImageKeepsTheCurrentOne()
+        public void NoDisabledImageKeepsTheCurrentOne()
         {
             ShButton button = new ShButton { Size = new Size(26, 18) };
             new TreeButtonLayer().ApplyLayer(button);
@@ -173,7 +173,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J9_IconImageButtonFollowsTheSameStates()
+        public void IconImageButtonFollowsTheSameStates()
         {
             ShButton button = new ShButton { Size = new Size(60, 60) };
             new LauncherEasyIconLayer().ApplyLayer(button);
@@ -193,7 +193,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J10_CheckBoxShowsTheCheckedOrUncheckedImage()
+        public void CheckBoxShowsTheCheckedOrUncheckedImage()
         {
             ShCheckBox check = new ShCheckBox();
             new KinoExtentionLayer().ApplyLayer(check);
@@ -208,7 +208,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J11_ToggleShowsOffOnHoverAndDisabled()
+        public void ToggleShowsOffOnHoverAndDisabled()
         {
             ShCheckBox check = new ShCheckBox();
             new SamplerToggleLayer().ApplyLayer(check);
@@ -233,7 +233,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J12_RadioShowsUncheckedCheckedHoverAndDisabled()
+        public void RadioShowsUncheckedCheckedHoverAndDisabled()
         {
             ShRadioButtonFlat radio = new ShRadioButtonFlat();
             new DisplayStyleRadioLayer().ApplyLayer(radio);
@@ -251,7 +251,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J12_CheckedRadioIgnoresHover()
+        public void CheckedRadioIgnoresHover()
         {
             ShRadioButtonFlat radio = new ShRadioButtonFlat();
             new TimeChoiceRadioLayer().ApplyLayer(radio);
@@ -265,7 +265,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J13_DisplayStyleTextCentresTheTextWhiteWhenChecked()
+        public void DisplayStyleTextCentresTheTextWhiteWhenChecked()
         {
             ShRadioButtonFlat radio = new ShRadioButtonFlat();
             new DisplayStyleTextLayer().ApplyLayer(radio);
@@ -279,7 +279,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J14_CheckForeColorIsWhiteWhenCheckedAndBlackWhenNot()
+        public void CheckForeColorIsWhiteWhenCheckedAndBlackWhenNot()
         {
             ShCheckBox check = new ShCheckBox { Checked = true };
             new CommonCheckForeColorLayer().ApplyLayer(check);

@@ -8,12 +8,12 @@ using Xunit;
 
 namespace DesignLayer.Tests
 {
-    /// <summary>J1 to J3: applying a layer to a control.</summary>
+    /// <summary>Applying a layer to a control.</summary>
     public class FrameworkTests
     {
-        /// <summary>J1, and J6: HelpBtnLayer fills the button blue.</summary>
+        /// <summary>The layers here: ExFormLayer turns the form red, HelpBtnLayer fills the button blue.</summary>
         [Fact]
-        public void J1_J6_AppliedLayerInitializesOnceAndPaintsOnEveryPaint()
+        public void AppliedLayerInitializesOnceAndPaintsOnEveryPaint()
         {
             ShMainForm form = new ShMainForm();
             Assert.True(new ExFormLayer().ApplyLayer(form));
@@ -30,7 +30,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J2_ControlOfAnotherTypeIsRefusedAndLeftAsItWas()
+        public void ControlOfAnotherTypeIsRefusedAndLeftAsItWas()
         {
             ShPanel panel = new ShPanel { Size = new Size(40, 20), BackColor = Color.White };
             Assert.False(new ExFormLayer().ApplyLayer(panel));
@@ -40,7 +40,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J3_LayerWithNoRegisteredTypeServesAnyControl()
+        public void LayerWithNoRegisteredTypeServesAnyControl()
         {
             foreach (Control control in new Control[] { new Label(), new ShButton(), new ShPanel(), new Form() })
             {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DesignLayer.Tests
 {
-    /// <summary>J15 to J34: the grid, panel, group box, tree, strip and form layers and the path helpers.</summary>
+    /// <summary>The grid, panel, group box, tree, strip and form layers and the path helpers.</summary>
     public class GridPanelLayerTests
     {
         /// <summary>A grid of one column and the given rows, with the layer applied and nothing selected.</summary>
@@ -41,7 +41,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J15_BarChartDrawsABarAsWideAsTheValueOverTheCriterion()
+        public void BarChartDrawsABarAsWideAsTheValueOverTheCriterion()
         {
             DataGridView grid = Grid<ShDataGridView>(new BarChartDataGridViewLayer(), RedBars(true), "50");
             Bitmap bmp = Paint.Draw(grid);
@@ -51,7 +51,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J15_NoBarForEmptyNonNumericOrNonPositiveValuesNorWhenOffAndTheBarIsCapped()
+        public void NoBarForEmptyNonNumericOrNonPositiveValuesNorWhenOffAndTheBarIsCapped()
         {
             DataGridView grid = Grid<ShDataGridView>(new BarChartDataGridViewLayer(), RedBars(true), null, "abc", "-5", "250");
             DataGridView off = Grid<ShDataGridView>(new BarChartDataGridViewLayer(), RedBars(false), "50");
@@ -68,7 +68,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J16_GradientCellsAreLightAndSelectedCellsDark()
+        public void GradientCellsAreLightAndSelectedCellsDark()
         {
             DataGridView grid = Grid<ShDataGridView>(new GradientCellDataGridViewLayer(), new DataGridViewTextBoxColumn(), "a", "b");
             // Mono paints the selection background over the layer's unless it is transparent; .NET does not paint it.
@@ -83,7 +83,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J17_HeadersAreGradedFromWhiteToLightBlue()
+        public void HeadersAreGradedFromWhiteToLightBlue()
         {
             DataGridView grid = Grid<ShDataGridView>(new GradientHeaderDataGridViewLayer(), new DataGridViewTextBoxColumn(), "a");
             Bitmap bmp = Paint.Draw(grid);
@@ -93,7 +93,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J18_HeaderGradientIsInvertedWhileTheMouseIsDown()
+        public void HeaderGradientIsInvertedWhileTheMouseIsDown()
         {
             DataGridView grid = Grid<CommonLoadGrd>(new DgvHeaderGradientLayer(), new DataGridViewTextBoxColumn(), "a");
             int bottom = grid.ColumnHeadersHeight - 3;
@@ -110,7 +110,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J19_MainGridIsStyledAndPaintedCellsAreDeselected()
+        public void MainGridIsStyledAndPaintedCellsAreDeselected()
         {
             DataGridView grid = Grid<CommonLoadGrd>(new MainGridCommonLayer(), new DataGridViewTextBoxColumn(), "a");
 
@@ -123,7 +123,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J20_InputKeyGridIsStyled()
+        public void InputKeyGridIsStyled()
         {
             InputKeyGrd grid = new InputKeyGrd();
             Assert.True(new InputKeyDataGridViewLayer().ApplyLayer(grid));
@@ -137,7 +137,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J21_BorderingPanelDrawsAGradedBorderAndATitleBar()
+        public void BorderingPanelDrawsAGradedBorderAndATitleBar()
         {
             ShPanel panel = new ShPanel { Size = new Size(200, 100), Text = "T" };
             new BorderingPanelLayer().ApplyLayer(panel);
@@ -149,7 +149,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J22_ClickOnTheCaptionCollapsesThePanelAndTheNextExtendsIt()
+        public void ClickOnTheCaptionCollapsesThePanelAndTheNextExtendsIt()
         {
             ShPanel panel = new ShPanel { Size = new Size(200, 150) };
             CollapsiblePanelLayer layer = new CollapsiblePanelLayer();
@@ -183,7 +183,7 @@ namespace DesignLayer.Tests
         [InlineData(typeof(RoundCornerDPanelLayer), false, false, true, true)]
         [InlineData(typeof(RoundCornerLUPanelLayer), true, false, false, false)]
         [InlineData(typeof(RoundCornerLUDPanelLayer), true, false, true, true)]
-        public void J23_RoundCornerPanelsRoundTheNamedCorners(Type layerType, bool leftUp, bool rightUp, bool rightDown, bool leftDown)
+        public void RoundCornerPanelsRoundTheNamedCorners(Type layerType, bool leftUp, bool rightUp, bool rightDown, bool leftDown)
         {
             ShPanel panel = new ShPanel { Size = new Size(100, 60) };
             ((BaseLayerImpl)Activator.CreateInstance(layerType)).ApplyLayer(panel);
@@ -197,7 +197,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J24_LinearGradientFillsVerticallyAndFollowsTheSize()
+        public void LinearGradientFillsVerticallyAndFollowsTheSize()
         {
             ShPanel panel = new ShPanel { Size = new Size(50, 100) };
             new WizNaviGradientLayer().ApplyLayer(panel);
@@ -222,7 +222,7 @@ namespace DesignLayer.Tests
 
         [Theory]
         [MemberData(nameof(RoundedForeColorLayers))]
-        public void J25_RoundedRectangleInTheForeColorFollowsSizeAndForeColor(BaseLayerImpl layer, Control control)
+        public void RoundedRectangleInTheForeColorFollowsSizeAndForeColor(BaseLayerImpl layer, Control control)
         {
             control.Size = new Size(100, 60);
             control.ForeColor = Color.Red;
@@ -237,7 +237,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J26_ConfirmTaskDrawsItsRoundedRectangleOnceResized()
+        public void ConfirmTaskDrawsItsRoundedRectangleOnceResized()
         {
             ShUserControl control = new ShUserControl { Size = new Size(100, 60) };
             new ConfirmTaskUCLayer().ApplyLayer(control);
@@ -250,7 +250,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J27_CreateTaskSetsAPentagonBackgroundInTheForeColor()
+        public void CreateTaskSetsAPentagonBackgroundInTheForeColor()
         {
             ShUserControl control = new ShUserControl { Size = new Size(100, 60), ForeColor = Color.Red };
             new CreateTaskLayer().ApplyLayer(control);
@@ -267,7 +267,7 @@ namespace DesignLayer.Tests
         [InlineData(0.5, true)]
         [InlineData(null, false)]
         [InlineData("0.5", false)]
-        public void J28_KinoGraphDrawsABarOverTheTagRatioOnlyForADouble(object tag, bool drawn)
+        public void KinoGraphDrawsABarOverTheTagRatioOnlyForADouble(object tag, bool drawn)
         {
             ShPanel panel = new ShPanel { Size = new Size(100, 20), BackColor = Color.White, Tag = tag };
             new KinoGraphLayer().ApplyLayer(panel);
@@ -278,7 +278,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J29_GroupBoxDrawsItsFrameForItsStateAndAToggleClickCollapsesAndExpandsItWhenCollapsible()
+        public void GroupBoxDrawsItsFrameForItsStateAndAToggleClickCollapsesAndExpandsItWhenCollapsible()
         {
             ShGroupBox box = new ShGroupBox { Size = new Size(100, 100), BackColor = Color.White };
             new Panel { BackColor = Color.White }.Controls.Add(box);
@@ -324,7 +324,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J30_TreeViewHighlightsTheNodeUnderTheCursor()
+        public void TreeViewHighlightsTheNodeUnderTheCursor()
         {
             Form form = new Form { ClientSize = new Size(200, 100) };
             ShTreeView tree = new ShTreeView { Dock = DockStyle.Fill };
@@ -348,7 +348,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J31_StripsGetTheProfessionalRendererWithTheirColourTables()
+        public void StripsGetTheProfessionalRendererWithTheirColourTables()
         {
             ShToolStrip toolStrip = new ShToolStrip();
             ShMenuStrip menuStrip = new ShMenuStrip();
@@ -362,7 +362,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J32_FormCommonLeavesTheFormAndControlCommonDrawsAGreenToGreyRectangle()
+        public void FormCommonLeavesTheFormAndControlCommonDrawsAGreenToGreyRectangle()
         {
             ShMainForm form = new ShMainForm { BackColor = Color.White };
             new FormCommonLayer().ApplyLayer(form);
@@ -377,7 +377,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J33_PathFromBitmapCoversThePixelsThatDifferFromTheTopLeftOne()
+        public void PathFromBitmapCoversThePixelsThatDifferFromTheTopLeftOne()
         {
             Bitmap bmp = new Bitmap(10, 10);
             using (Graphics g = Graphics.FromImage(bmp))
@@ -395,7 +395,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J34_PathHelpersRoundTheirCornersAndCloseTheirFigures()
+        public void PathHelpersRoundTheirCornersAndCloseTheirFigures()
         {
             GraphicsPath[] paths =
             {
@@ -433,7 +433,7 @@ namespace DesignLayer.Tests
         }
 
         [Fact]
-        public void J34_PentagonHasItsVertexBelowAndNeedsTheVertexHeight()
+        public void PentagonHasItsVertexBelowAndNeedsTheVertexHeight()
         {
             GraphicsPath pentagon;
             Assert.True(MakePentagonPath.GetPentagonPath(out pentagon, new Rectangle(0, 0, 100, 60), 15));
