@@ -85,6 +85,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
                 return;
             }
             Control ctrl = sender as Control;
+            _backPath.Dispose();
             _backPath = BaseLayer.ShCreateGraphicsPath.CreateRoundOffCornersPath(ctrl.Width, ctrl.Height, CORNER_RADIUS, 0);
         }
 
@@ -101,6 +102,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             }
 
             Control ctrl = sender as Control;
+            _backBrush.Dispose();
             _backBrush = new SolidBrush(ctrl.ForeColor);
         }
         #endregion

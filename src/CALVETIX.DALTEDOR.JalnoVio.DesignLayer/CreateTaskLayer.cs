@@ -17,6 +17,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
         #region メンバ変数
         private SolidBrush _fillBrush;
         private GraphicsPath _fillPath;
+        private Bitmap _backImg;
 #endregion
 
         #region コンストラクタ
@@ -101,6 +102,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             grp.FillPath(_fillBrush, _fillPath);
             ctrl.BackgroundImage = bmp;
             grp.Dispose();
+            if (_backImg != null)
+            {
+                _backImg.Dispose();
+            }
+            _backImg = bmp;
         }
         #endregion
 

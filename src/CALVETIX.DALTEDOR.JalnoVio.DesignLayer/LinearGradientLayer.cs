@@ -43,7 +43,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             // SizeChangedのイベントハンドラを登録
             control.SizeChanged += new EventHandler(control_SizeChanged);
             // レイヤーを解除して再度適用させた時の対応
-            _linearBrush = new LinearGradientBrush(control.ClientRectangle, _beginColor, _endColor, _angle);
+            // 幅もしくは高さが0の時はブラシの生成をしない
+            if (control.ClientRectangle.Width != 0 && control.ClientRectangle.Height != 0)
+            {
+                _linearBrush = new LinearGradientBrush(control.ClientRectangle, _beginColor, _endColor, _angle);
+            }
             control.Invalidate();
         }
         /// <summary>
@@ -76,6 +80,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             if (ctrl.ClientRectangle.Width == 0 || ctrl.ClientRectangle.Height == 0)
             {
                 return;
+            }
+            if (_linearBrush != null)
+            {
+                _linearBrush.Dispose();
             }
             _linearBrush = new LinearGradientBrush(ctrl.ClientRectangle, _beginColor, _endColor, _angle);
         }

@@ -56,6 +56,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             Matrix mat = new Matrix();
             mat.Translate(sp, offset);
             path.Transform(mat);
+            mat.Dispose();
 
             SolidBrush brush = new SolidBrush(Color.FromArgb(0x3e, 0x65, 0xa3));
             graphics.FillPath(brush, path);
@@ -65,7 +66,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                 SizeF strSize = graphics.MeasureString(panel.Text, panel.Font);
 
                 Point strPoint = new Point((panel.Width - (int)strSize.Width) / 2,(h - (int)strSize.Height) / 2 + offset);
-                graphics.DrawString(panel.Text, panel.Font, new SolidBrush(Color.FromArgb(0xa0, 0xb7, 0xe5)), strPoint);
+                using (SolidBrush textBrush = new SolidBrush(Color.FromArgb(0xa0, 0xb7, 0xe5)))
+                {
+                    graphics.DrawString(panel.Text, panel.Font, textBrush, strPoint);
+                }
             }
             path.Dispose();
             brush.Dispose();
@@ -79,7 +83,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                     , ((_borderWidth - i) * _borderEdgeColor.G + i * _borderColor.G) / _borderWidth
                     , ((_borderWidth - i) * _borderEdgeColor.B + i * _borderColor.B) / _borderWidth);
                 Rectangle rectangle = new Rectangle(i, i, panel.Width - i*2, panel.Height - i * 2);
-                graphics.DrawRectangle(new Pen(color), rectangle);
+                using (Pen pen = new Pen(color))
+                {
+                    graphics.DrawRectangle(pen, rectangle);
+                }
             }
 
             for(int i=0; i < _borderWidth; i++)
@@ -88,7 +95,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                     _borderWidth + 1 + i, _borderWidth+1+ i, 
                     panel.Width - (i + _borderWidth + 1) * 2, 
                     panel.Height - (i + _borderWidth + 1) * 2);
-                graphics.DrawRectangle(new Pen(_borderColor), rectangle);
+                using (Pen pen = new Pen(_borderColor))
+                {
+                    graphics.DrawRectangle(pen, rectangle);
+                }
             }
         }
     }

@@ -47,6 +47,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
  
         private void SetRegion(Control control) 
     { 
+      Region oldRegion = control.Region;
       GraphicsPath path = ShMakeGraphicsPath.GetRoundOffCornersXY( 
           control.Width, 
           control.Height, 
@@ -55,6 +56,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
           0); 
 
       control.Region = new Region(path); 
+      path.Dispose();
+      if (oldRegion != null)
+      {
+        oldRegion.Dispose();
+      }
     } 
 
         private void DrawBorderAndShadow(Graphics gr, Control control) 
@@ -68,7 +74,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
 
         GraphicsPath path = GetCornerGraphicsPath(control, i);
 
-        gr.FillPath(new SolidBrush(color), path); 
+        using (SolidBrush brush = new SolidBrush(color))
+        {
+          gr.FillPath(brush, path); 
+        }
+        path.Dispose();
       }
 
       for (int i = 0; i < _borderWidth; i++) 
@@ -82,14 +92,19 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
               ((_borderWidth - i) * _borderColor.G + i * control.BackColor.G ) / _borderWidth, 
               ((_borderWidth - i) * _borderColor.B + i * control.BackColor.B ) / _borderWidth); 
 
-          gr.FillPath(new SolidBrush(color), path); 
+          using (SolidBrush brush = new SolidBrush(color))
+          {
+            gr.FillPath(brush, path); 
+          }
         } 
         else 
         { 
           LinearGradientBrush brush = new LinearGradientBrush(control.ClientRectangle ,
               _insideLUColor, _insideRDColor, LinearGradientMode.ForwardDiagonal); 
           gr.FillPath(brush, path); 
+          brush.Dispose();
         } 
+        path.Dispose();
       } 
     } 
 
@@ -105,7 +120,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
 
         private void DrawBackImage(Graphics gr, Control control) 
     { 
-      gr.FillRectangle(new SolidBrush(_borderEdgeColor), control.ClientRectangle); 
+      using (SolidBrush brush = new SolidBrush(_borderEdgeColor))
+      {
+        gr.FillRectangle(brush, control.ClientRectangle); 
+      }
     }
     #endregion 
     #endregion 

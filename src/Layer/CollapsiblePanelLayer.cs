@@ -46,7 +46,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         /// </summary>
         [Browsable(true)]
         [Description("キャプションの高さを取得または設定します。規定値は40です。")]
-        [DefaultValue(10)]
+        [DefaultValue(40)]
         [EditorBrowsable(EditorBrowsableState.Always)]
         [Category("UIFramework Category")]
         public Int32 CaptionHeight
@@ -278,7 +278,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         /// </summary>
         private void CollapsingAnimation()
         {
-            if (_captionHeight < thisPanel.Height - animationHeightAdjustment)
+            if (_captionOffset + _captionHeight < thisPanel.Height - animationHeightAdjustment)
             {
                 thisPanel.Height -= animationHeightAdjustment;
                 currOpacity = 255 - opacityRatio;

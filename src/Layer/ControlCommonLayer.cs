@@ -23,15 +23,20 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             LinearGradientBrush brush;
 
             // Set location, width and height of the draws area.
-            width = (Int32)graphics.VisibleClipBounds.Width;
-            height = (Int32)(graphics.VisibleClipBounds.Height);
+            width = control.ClientRectangle.Width;
+            height = control.ClientRectangle.Height;
 
             rect = new Rectangle(5, 5, width - 10, height - 10);
+            if (rect.Width <= 0 || rect.Height <= 0)
+            {
+                return;
+            }
             // Create brush.
             brush = new LinearGradientBrush(rect,
                   Color.Green, Color.Gray, LinearGradientMode.ForwardDiagonal);
 
             graphics.FillRectangle(brush, rect);
+            brush.Dispose();
         }
     }
 }

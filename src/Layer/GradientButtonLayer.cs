@@ -42,11 +42,17 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
   
         private void SetRegion(Control control) 
         { 
+            Region oldRegion = control.Region;
             GraphicsPath path = ShMakeGraphicsPath.GetRoundOffCorners(control.Width, 
                 control.Height, 
                 curveRadius, 
                 0); 
             control.Region = new Region(path); 
+            path.Dispose();
+            if (oldRegion != null)
+            {
+                oldRegion.Dispose();
+            }
         } 
 
   private void DrawGradient(Graphics gr, Control control)
@@ -56,6 +62,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
               _gradientUpperColor, _gradientLowerColor
               , LinearGradientMode.Vertical);
       gr.FillRectangle(brush, control.ClientRectangle); 
+      brush.Dispose();
   }
   #endregion 
   #endregion 

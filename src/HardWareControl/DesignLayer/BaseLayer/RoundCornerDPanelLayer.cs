@@ -84,8 +84,14 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
         /// <param name="control">コントロール</param>
         private void SetRegion(System.Windows.Forms.Control control)
         {
+            System.Drawing.Region oldRegion = control.Region;
             System.Drawing.Drawing2D.GraphicsPath graph = ShMakeGraphicsPath.GetRoundOffEachCornersXY(control.Width, control.Height, this.curveRadius, this.curveRadius, 0, false, false, true, true);
             control.Region = new System.Drawing.Region(graph);
+            graph.Dispose();
+            if (oldRegion != null)
+            {
+                oldRegion.Dispose();
+            }
         }
         #endregion
     }

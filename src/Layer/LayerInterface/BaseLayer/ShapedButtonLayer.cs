@@ -1094,6 +1094,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
 
                 UpdateShapeRegion();
                 UpdateShapedPathes();
+                UpdateOuterShadowPath();
+                UpdateShapedBrushes();
                 
                 _ownerCtrl.Invalidate();
             }
@@ -1267,10 +1269,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
             }
             set
             {
-                if(_sourceIcon != null)
-                {
-                    _sourceIcon.Dispose();
-                }
+                Bitmap oldIcon = _sourceIcon;
 
                 if(value != null)
                 {
@@ -1279,6 +1278,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer.BaseLayer
                 else
                 {
                     _sourceIcon = null;
+                }
+
+                if(oldIcon != null)
+                {
+                    oldIcon.Dispose();
                 }
 
                 UpdateIcon();

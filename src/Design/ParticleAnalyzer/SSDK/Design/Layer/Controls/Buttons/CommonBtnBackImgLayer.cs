@@ -24,8 +24,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             this.AddSupporControlType("ShButton");
 
             _backs[(int)ButtonState.Nomal] = ImgResource.btn8021n;
-            _backs[(int)ButtonState.Hover] = ImgResource.btn8021d;
-            _backs[(int)ButtonState.Down] = ImgResource.btn8021h;
+            _backs[(int)ButtonState.Hover] = ImgResource.btn8021h;
+            _backs[(int)ButtonState.Down] = ImgResource.btn8021d;
             _backs[(int)ButtonState.Disable] = ImgResource.btn8021da;
 
             this.SetBackImages(_backs);

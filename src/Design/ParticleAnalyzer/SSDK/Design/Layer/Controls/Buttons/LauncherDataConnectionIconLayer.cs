@@ -25,8 +25,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             this.AddSupporControlType("ShButton");
 
             _icons[(int)ButtonState.Nomal] = ImgResource.ico005n;
-            _icons[(int)ButtonState.Hover] = ImgResource.ico005d;
-            _icons[(int)ButtonState.Down] = ImgResource.ico005h;
+            _icons[(int)ButtonState.Hover] = ImgResource.ico005h;
+            _icons[(int)ButtonState.Down] = ImgResource.ico005d;
             _icons[(int)ButtonState.Disable] = ImgResource.ico005n;
 
             this.SetBackImages(_icons);

@@ -25,8 +25,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             this.AddSupporControlType("ShButton");
 
             _icons[(int)ButtonState.Nomal] = ImgResource.ico003n;
-            _icons[(int)ButtonState.Hover] = ImgResource.ico003d;
-            _icons[(int)ButtonState.Down] = ImgResource.ico003h;
+            _icons[(int)ButtonState.Hover] = ImgResource.ico003h;
+            _icons[(int)ButtonState.Down] = ImgResource.ico003d;
             _icons[(int)ButtonState.Disable] = ImgResource.ico003n;
 
             this.SetBackImages(_icons);

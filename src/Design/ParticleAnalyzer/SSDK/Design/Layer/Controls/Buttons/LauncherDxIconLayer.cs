@@ -25,8 +25,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             this.AddSupporControlType("ShButton");
 
             _icons[(int)ButtonState.Nomal] = ImgResource.ico004n;
-            _icons[(int)ButtonState.Hover] = ImgResource.ico004d;
-            _icons[(int)ButtonState.Down] = ImgResource.ico004h;
+            _icons[(int)ButtonState.Hover] = ImgResource.ico004h;
+            _icons[(int)ButtonState.Down] = ImgResource.ico004d;
             _icons[(int)ButtonState.Disable] = ImgResource.ico004n;
 
             this.SetBackImages(_icons);

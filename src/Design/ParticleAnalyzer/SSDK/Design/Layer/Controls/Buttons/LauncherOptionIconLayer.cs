@@ -25,8 +25,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             this.AddSupporControlType("ShButton");
 
             _icons[(int)ButtonState.Nomal] = ImgResource.ico007n;
-            _icons[(int)ButtonState.Hover] = ImgResource.ico007d;
-            _icons[(int)ButtonState.Down] = ImgResource.ico007h;
+            _icons[(int)ButtonState.Hover] = ImgResource.ico007h;
+            _icons[(int)ButtonState.Down] = ImgResource.ico007d;
             _icons[(int)ButtonState.Disable] = ImgResource.ico007n;
 
             this.SetBackImages(_icons);

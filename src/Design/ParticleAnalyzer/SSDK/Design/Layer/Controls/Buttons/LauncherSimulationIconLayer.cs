@@ -25,8 +25,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             this.AddSupporControlType("ShButton");
 
             _icons[(int)ButtonState.Nomal] = ImgResource.ico006n;
-            _icons[(int)ButtonState.Hover] = ImgResource.ico006d;
-            _icons[(int)ButtonState.Down] = ImgResource.ico006h;
+            _icons[(int)ButtonState.Hover] = ImgResource.ico006h;
+            _icons[(int)ButtonState.Down] = ImgResource.ico006d;
             _icons[(int)ButtonState.Disable] = ImgResource.ico006n;
 
             this.SetBackImages(_icons);

@@ -23,8 +23,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             this.AddSupporControlType("ShButton");
 
             _backs[(int)ButtonState.Nomal] = null;
-            _backs[(int)ButtonState.Hover] = ImgResource.btnt2618d;
-            _backs[(int)ButtonState.Down] = ImgResource.btnt2618h;
+            _backs[(int)ButtonState.Hover] = ImgResource.btnt2618h;
+            _backs[(int)ButtonState.Down] = ImgResource.btnt2618d;
             _backs[(int)ButtonState.Disable] = null;
 
             this.SetBackImages(_backs);

@@ -89,6 +89,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             // チェック状態により画像を表示
             this.chk_CheckedChanged(control, null);
 
+            // 無効状態なら無効画像を表示
+            if (!chk.Enabled)
+            {
+                this.chk_EnabledChanged(control, null);
+            }
         }
 
         /// <summary>

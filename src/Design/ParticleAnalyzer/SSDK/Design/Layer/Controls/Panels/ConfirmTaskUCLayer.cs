@@ -102,6 +102,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
                 return;
             }
 
+            if (this._backPath != null)
+            {
+                this._backPath.Dispose();
+            }
             this._backPath = ShCreateGraphicsPath.CreateRoundOffCornersPath(
                 usrControl.Width, usrControl.Height - 10, this.CORNER_RADIUS, 0);
         }

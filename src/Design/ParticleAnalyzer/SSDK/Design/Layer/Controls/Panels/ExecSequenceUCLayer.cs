@@ -100,6 +100,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             }
 
             Control control = sender as Control;
+            this._backPath.Dispose();
             this._backPath = ShCreateGraphicsPath.CreateRoundOffCornersPath(control.Width, control.Height, CORNER_RADIUS, 0);
         }
 
@@ -116,6 +117,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             }
 
             Control control = sender as Control;
+            this._backBrush.Dispose();
             this._backBrush = new SolidBrush(control.ForeColor);
         }
         #endregion
