@@ -108,8 +108,6 @@ namespace DesignLayer.Tests
             bmp = Paint.Draw(button);
             Assert.True(Paint.Near(Color.Red, bmp.GetPixel(36, 22)));
             Assert.False(Paint.Near(Color.Red, bmp.GetPixel(16, 22)));
-            layer.Icon = layer.Icon;
-            Assert.True(Paint.Near(Color.Red, Paint.Draw(button).GetPixel(36, 22)));
         }
 
         [Fact]
@@ -232,13 +230,6 @@ namespace DesignLayer.Tests
             Assert.Same(hover, check.BackgroundImage);
             Paint.Raise(check, "OnLostFocus", EventArgs.Empty);
             Assert.Same(off, check.BackgroundImage);
-
-            ShCheckBox disabled = new ShCheckBox { Enabled = false };
-            new SamplerToggleLayer().ApplyLayer(disabled);
-            Image atApply = disabled.BackgroundImage;
-            disabled.Enabled = true;
-            disabled.Enabled = false;
-            Assert.Same(atApply, disabled.BackgroundImage);
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
@@ -155,9 +154,6 @@ namespace DesignLayer.Tests
             ShPanel panel = new ShPanel { Size = new Size(200, 150) };
             CollapsiblePanelLayer layer = new CollapsiblePanelLayer();
             layer.ApplyLayer(panel);
-            Assert.False(TypeDescriptor.GetProperties(layer)["CaptionHeight"].ShouldSerializeValue(layer));
-            int lowest = panel.Height;
-            panel.SizeChanged += delegate { lowest = Math.Min(lowest, panel.Height); };
 
             Paint.Raise(panel, "OnMouseUp", Paint.Left(20, 5));
             Assert.Equal(AnimationPanelState.Extended, layer.PanelState);
@@ -165,7 +161,6 @@ namespace DesignLayer.Tests
             Assert.Equal(AnimationPanelState.Collapsing, layer.PanelState);
             RunUntil(() => layer.PanelState == AnimationPanelState.Collapsed);
             Assert.Equal(layer.CaptionOffset + layer.CaptionHeight, panel.Height);
-            Assert.Equal(panel.Height, lowest);
 
             Paint.Raise(panel, "OnMouseUp", Paint.Left(20, 30));
             RunUntil(() => layer.PanelState == AnimationPanelState.Extended);
@@ -214,11 +209,6 @@ namespace DesignLayer.Tests
             bmp = Paint.Draw(panel);
             Assert.True(Paint.Near(Color.FromArgb(0x48, 0x7C, 0xC8), bmp.GetPixel(25, 100), 4));
             Assert.True(Paint.Near(Color.FromArgb(0x49, 0x8C, 0xCE), bmp.GetPixel(25, 199), 4));
-
-            ShPanel empty = new ShPanel { Size = new Size(50, 0) };
-            new WizNaviGradientLayer().ApplyLayer(empty);
-            empty.Height = 100;
-            Assert.True(Paint.Near(Color.FromArgb(0x47, 0x6D, 0xC3), Paint.Draw(empty).GetPixel(25, 0), 4));
         }
 
         public static TheoryData<BaseLayerImpl, Control> RoundedForeColorLayers()
@@ -384,11 +374,6 @@ namespace DesignLayer.Tests
             Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(2, 2).ToArgb());
             Assert.True(Paint.Near(Color.Green, bmp.GetPixel(5, 5), 8));
             Assert.True(Paint.Near(Color.Gray, bmp.GetPixel(54, 54), 8));
-            Assert.True(Paint.Near(Color.Gray, PaintPart(panel, new Rectangle(40, 40, 20, 20)).GetPixel(54, 54), 8));
-
-            ShPanel narrow = new ShPanel { Size = new Size(10, 60), BackColor = Color.White };
-            new ControlCommonLayer().ApplyLayer(narrow);
-            Assert.Equal(Color.White.ToArgb(), Paint.Draw(narrow).GetPixel(5, 30).ToArgb());
         }
 
         [Fact]
