@@ -43,11 +43,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.DesignLayer
             // SizeChangedのイベントハンドラを登録
             control.SizeChanged += new EventHandler(control_SizeChanged);
             // レイヤーを解除して再度適用させた時の対応
-            // 幅もしくは高さが0の時はブラシの生成をしない
-            if (control.ClientRectangle.Width != 0 && control.ClientRectangle.Height != 0)
-            {
-                _linearBrush = new LinearGradientBrush(control.ClientRectangle, _beginColor, _endColor, _angle);
-            }
+            this.control_SizeChanged(control, EventArgs.Empty);
             control.Invalidate();
         }
         /// <summary>
